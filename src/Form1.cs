@@ -25,7 +25,7 @@ namespace INSTALLER
         private void btn_client_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-           fpath =@"C:\ODININTEGRATED\Client";
+           fpath =Settings.Default.ClientPath;
            if (!Directory.Exists(fpath))
            {
                Directory.CreateDirectory(fpath);
@@ -305,7 +305,7 @@ namespace INSTALLER
             if (!File.Exists(fpath + "\\CLI32BIN_SP11_MIG_PREMIUM_PLUS.exe"))
             {
                 using (Ionic.Zip.ZipFile zip =
-                   Ionic.Zip.ZipFile.Read(fpath + "\\Patch1.zip"))
+                   Ionic.Zip.ZipFile.Read(fpath + "\\patch1.zip"))
                 {
                     zip.ExtractAll(fpath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
 
@@ -335,7 +335,7 @@ namespace INSTALLER
             if (!File.Exists(fpath + "\\CLI32PDB_SP11_MIG_PREMIUM_PLUS.exe"))
             {
                 using (Ionic.Zip.ZipFile zip =
-                   Ionic.Zip.ZipFile.Read(fpath + "\\Patch2.zip"))
+                   Ionic.Zip.ZipFile.Read(fpath + "\\patch2.zip"))
                 {
                     zip.ExtractAll(fpath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
 
@@ -370,7 +370,7 @@ namespace INSTALLER
             {
 
                 using (Ionic.Zip.ZipFile zip =
-                   Ionic.Zip.ZipFile.Read(fpath + "\\Path.zip"))
+                   Ionic.Zip.ZipFile.Read(fpath + "\\path.zip"))
                 {
                     zip.ExtractAll(fpath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
 

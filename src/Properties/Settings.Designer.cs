@@ -12,5 +12,14 @@ namespace INSTALLER.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("C:\\ODININTEGRATED\\Client")]
+        public string ClientPath {
+            get {
+                return ((string)(this["ClientPath"]));
+            }
+        }
     }
 }
