@@ -30,11 +30,23 @@ namespace INSTALLER
            {
                Directory.CreateDirectory(fpath);
            }
-           dwn_registry_siverlight();
-           dwn_path();
-           dwn_pathces();
+           try
+           {
+               dwn_registry_siverlight();
+               dwn_path();
+               dwn_pathces();
+           }
+           catch (Exception ex)
+           {
+               Cursor.Current = Cursors.Default;
+               MessageBox.Show("Install stopped " + ex.Message);
+               return;
+           }
            Cursor.Current = Cursors.Default;
-           MessageBox.Show("All done , you can exit now");
+           if (checkedListBox1.CheckedItems.Count == checkedListBox1.Items.Count)
+               MessageBox.Show("All done , you can exit now");
+           else
+               MessageBox.Show("Not all items are installed, see the list");
            
 
 
@@ -157,12 +169,14 @@ namespace INSTALLER
             if (!File.Exists(fpath + "\\reg1.zip"))
             {
                 label1.Text = "Downloading registry1";
+                label1.Refresh();
                 System.Threading.Thread.Sleep(1000);
                 wb_reg.DownloadFile(new Uri(s_reg_1), fpath + "\\reg1.zip");
             }
             if (!File.Exists(fpath + "\\reg2.zip"))
             {
                 label1.Text = "Downloading registry2";
+                label1.Refresh();
                 System.Threading.Thread.Sleep(1000);
                 wb_reg.DownloadFile(new Uri(s_reg_2), fpath + "\\reg2.zip");
             }
@@ -226,6 +240,7 @@ namespace INSTALLER
                 if (File.Exists(fpath + "\\Client normal default registry.reg"))
                 {
                     label1.Text = "Running registry1";
+                    label1.Refresh();
                     proc.StartInfo.UseShellExecute = true; proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     proc.StartInfo.FileName = fpath + "\\Client normal default registry.reg";
                     proc.StartInfo.CreateNoWindow = true;
@@ -247,6 +262,7 @@ namespace INSTALLER
                 if (File.Exists(fpath + "\\News Brodcast server-Normal.reg"))
                 {
                     label1.Text = "Running registry2";
+                    label1.Refresh();
                     proc.StartInfo.UseShellExecute = true; proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     proc.StartInfo.FileName = fpath + "\\News Brodcast server-Normal.reg";
                     proc.StartInfo.CreateNoWindow = true;
@@ -263,6 +279,7 @@ namespace INSTALLER
             if (!File.Exists(fpath + "\\silite.zip"))
             {
                 label1.Text = "Downloading silver lite";
+                label1.Refresh();
                 System.Threading.Thread.Sleep(1000);
                 wb_reg.DownloadFile(new Uri(s_silv), fpath + "\\silite.zip");
             }
@@ -279,6 +296,7 @@ namespace INSTALLER
             if (File.Exists(fpath + "\\silverlite.exe"))
             {
                 label1.Text = "Running Silverlite";
+                label1.Refresh();
                 proc.StartInfo.UseShellExecute = true; proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 proc.StartInfo.FileName = fpath + "\\silverlite.exe";
                 proc.StartInfo.CreateNoWindow = true;
@@ -288,6 +306,7 @@ namespace INSTALLER
                 MessageBox.Show("SilverLite Done", "Progress");
                 System.Threading.Thread.Sleep(1000);
             }
+            wb_reg.Dispose();
         }
 
         private void dwn_pathces()
@@ -295,12 +314,13 @@ namespace INSTALLER
             MessageBox.Show("Downloading Patches ");
             
             label1.Text="DownLoading Patches";
+            label1.Refresh();
             string s_pat1 = "http://downloads.example/odin/odin/OdinEquity-Client/Full%20Setup-ODIN%20Client/NEW%20CLIENT%20PATCH-5-10-2013/CLI32BIN_SP11_MIG_PREMIUM_PLUS.zip";
             
             if (!File.Exists(fpath + "\\patch1.zip"))
             {
-                WebClient wb_path1 = new WebClient();
-                wb_path1.DownloadFile(new Uri(s_pat1), fpath + "\\patch1.zip");
+                using (WebClient wb_path1 = new WebClient())
+                    wb_path1.DownloadFile(new Uri(s_pat1), fpath + "\\patch1.zip");
             }
             if (!File.Exists(fpath + "\\CLI32BIN_SP11_MIG_PREMIUM_PLUS.exe"))
             {
@@ -329,8 +349,8 @@ namespace INSTALLER
             
             if (!File.Exists(fpath + "\\patch2.zip"))
             {
-                WebClient wb_path2 = new WebClient();
-                wb_path2.DownloadFile(new Uri(s_pat2), fpath + "\\patch2.zip");
+                using (WebClient wb_path2 = new WebClient())
+                    wb_path2.DownloadFile(new Uri(s_pat2), fpath + "\\patch2.zip");
             }
             if (!File.Exists(fpath + "\\CLI32PDB_SP11_MIG_PREMIUM_PLUS.exe"))
             {
@@ -359,12 +379,13 @@ namespace INSTALLER
         {
             MessageBox.Show("Downloading path files");
             label1.Text="Path files ";
+            label1.Refresh();
             string s_path = "http://downloads.example/odin/odin/OdinEquity-Client/News%20software/Paths.zip";
             
             if (!File.Exists(fpath + "\\path.zip"))
             {
-                WebClient wb_path = new WebClient();
-                wb_path.DownloadFile(new Uri(s_path), fpath + "\\path.zip");
+                using (WebClient wb_path = new WebClient())
+                    wb_path.DownloadFile(new Uri(s_path), fpath + "\\path.zip");
             }
             if (!File.Exists(fpath + "\\paths.txt"))
             {

@@ -58,6 +58,17 @@ namespace INSTALLER.Tests
         }
 
         [Fact]
+        public void ClientStopsWithOneMessageWhenTheServerIsUnreachable()
+        {
+            Settings.Default["ClientPath"] = Path.Combine(root, "Client");
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + FreePort());
+            int boxes = 0;
+
+            Assert.Empty(Click("btn_client", () => boxes++).CheckedIndices.Cast<int>());
+            Assert.Equal(1, boxes);
+        }
+
+        [Fact]
         public void DietOnlyShowsItsMessage()
         {
             int boxes = 0;
