@@ -32,9 +32,9 @@ namespace INSTALLER
            }
            try
            {
-               dwn_registry_siverlight();
+               dwn_registry_silverlight();
                dwn_path();
-               dwn_pathces();
+               dwn_patches();
            }
            catch (Exception ex)
            {
@@ -148,7 +148,7 @@ namespace INSTALLER
                     }
                     finally { proc.Close(); }
         }
-        private void dwn_registry_siverlight()
+        private void dwn_registry_silverlight()
         {
             string s_reg_1 = string.Empty, s_reg_2 = string.Empty;
             if (Environment.Is64BitOperatingSystem)
@@ -309,7 +309,7 @@ namespace INSTALLER
             wb_reg.Dispose();
         }
 
-        private void dwn_pathces()
+        private void dwn_patches()
         {
             MessageBox.Show("Downloading Patches ");
             
@@ -319,8 +319,8 @@ namespace INSTALLER
             
             if (!File.Exists(fpath + "\\patch1.zip"))
             {
-                using (WebClient wb_path1 = new WebClient())
-                    wb_path1.DownloadFile(new Uri(s_pat1), fpath + "\\patch1.zip");
+                using (WebClient wb_patch1 = new WebClient())
+                    wb_patch1.DownloadFile(new Uri(s_pat1), fpath + "\\patch1.zip");
             }
             if (!File.Exists(fpath + "\\CLI32BIN_SP11_MIG_PREMIUM_PLUS.exe"))
             {
@@ -349,8 +349,8 @@ namespace INSTALLER
             
             if (!File.Exists(fpath + "\\patch2.zip"))
             {
-                using (WebClient wb_path2 = new WebClient())
-                    wb_path2.DownloadFile(new Uri(s_pat2), fpath + "\\patch2.zip");
+                using (WebClient wb_patch2 = new WebClient())
+                    wb_patch2.DownloadFile(new Uri(s_pat2), fpath + "\\patch2.zip");
             }
             if (!File.Exists(fpath + "\\CLI32PDB_SP11_MIG_PREMIUM_PLUS.exe"))
             {
@@ -508,7 +508,7 @@ namespace INSTALLER
 
             }
         }
-        private void unzip_sllite(object sender, AsyncCompletedEventArgs e)
+        private void unzip_silverlite(object sender, AsyncCompletedEventArgs e)
         {
             string unzi = fpath;
             try
