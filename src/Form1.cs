@@ -401,13 +401,12 @@ namespace INSTALLER
 
         private void unzip_patch(object sender,AsyncCompletedEventArgs e)
         {
-            string unzi = fpath;
             try
             {
                 using (Ionic.Zip.ZipFile zip =
                   Ionic.Zip.ZipFile.Read(fpath + "\\Patch.zip"))
                 {
-                    zip.ExtractAll(unzi, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                    zip.ExtractAll(fpath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
 
                 }
             }
@@ -419,13 +418,12 @@ namespace INSTALLER
         }
         private void unzip_path(object sender, AsyncCompletedEventArgs e)
         {
-            string unzi = fpath;
             try
             {
                 using (Ionic.Zip.ZipFile zip =
                   Ionic.Zip.ZipFile.Read(fpath + "\\Path.zip"))
                 {
-                    zip.ExtractAll(unzi, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                    zip.ExtractAll(fpath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
 
                 }
             }
@@ -437,13 +435,12 @@ namespace INSTALLER
         }
         private void unzip_reg(object sender, AsyncCompletedEventArgs e)
         {
-            string unzi = fpath;
             try
             {
                 using (Ionic.Zip.ZipFile zip =
                   Ionic.Zip.ZipFile.Read(fpath + "\\reg1.zip"))
                 {
-                    zip.ExtractAll(unzi, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                    zip.ExtractAll(fpath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
 
                 }
             }
@@ -455,13 +452,12 @@ namespace INSTALLER
         }
         private void unzip_reg2(object sender, AsyncCompletedEventArgs e)
         {
-            string unzi = fpath;
             try
             {
                 using (Ionic.Zip.ZipFile zip =
                   Ionic.Zip.ZipFile.Read(fpath + "\\reg2.zip"))
                 {
-                    zip.ExtractAll(unzi, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                    zip.ExtractAll(fpath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
 
                 }
             }
@@ -473,13 +469,12 @@ namespace INSTALLER
         }
         private void unzip_reg3(object sender, AsyncCompletedEventArgs e)
         {
-            string unzi = fpath;
             try
             {
                 using (Ionic.Zip.ZipFile zip =
                   Ionic.Zip.ZipFile.Read(fpath + "\\reg3.zip"))
                 {
-                    zip.ExtractAll(unzi, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                    zip.ExtractAll(fpath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
 
                 }
             }
@@ -492,13 +487,12 @@ namespace INSTALLER
 
         private void unzip_reg4(object sender, AsyncCompletedEventArgs e)
         {
-            string unzi = fpath;
             try
             {
                 using (Ionic.Zip.ZipFile zip =
                   Ionic.Zip.ZipFile.Read(fpath + "\\reg4.zip"))
                 {
-                    zip.ExtractAll(unzi, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                    zip.ExtractAll(fpath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
 
                 }
             }
@@ -510,13 +504,12 @@ namespace INSTALLER
         }
         private void unzip_silverlite(object sender, AsyncCompletedEventArgs e)
         {
-            string unzi = fpath;
             try
             {
                 using (Ionic.Zip.ZipFile zip =
                   Ionic.Zip.ZipFile.Read(fpath + "\\silite.zip"))
                 {
-                    zip.ExtractAll(unzi, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                    zip.ExtractAll(fpath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
 
                 }
             }
